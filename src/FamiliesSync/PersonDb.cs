@@ -1,4 +1,3 @@
-using Gedcom;
 using System;
 using System.Linq;
 using SQLite;
