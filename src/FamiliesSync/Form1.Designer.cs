@@ -28,12 +28,23 @@ namespace FamiliesSync
         /// </summary>
         private void InitializeComponent()
         {
+            this.transferButton = new System.Windows.Forms.Button();
             this.settingsButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
             this.statusLabel = new System.Windows.Forms.Label();
             this.progressBar = new System.Windows.Forms.ProgressBar();
             this.logTextBox = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
+            // 
+            // transferButton
+            // 
+            this.transferButton.Location = new System.Drawing.Point(12, 12);
+            this.transferButton.Name = "transferButton";
+            this.transferButton.Size = new System.Drawing.Size(160, 25);
+            this.transferButton.TabIndex = 0;
+            this.transferButton.Text = "Transfer SQLite file...";
+            this.transferButton.UseVisualStyleBackColor = true;
+            this.transferButton.Click += new System.EventHandler(this.transferButton_Click);
             // 
             // settingsButton
             // 
@@ -93,6 +104,7 @@ namespace FamiliesSync
             this.Controls.Add(this.statusLabel);
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.settingsButton);
+            this.Controls.Add(this.transferButton);
             this.Name = "Form1";
             this.Text = "FamiliesSync";
             this.ResumeLayout(false);
@@ -102,6 +114,7 @@ namespace FamiliesSync
 
         #endregion
 
+        private System.Windows.Forms.Button transferButton;
         private System.Windows.Forms.Button settingsButton;
         private System.Windows.Forms.Button cancelButton;
         private System.Windows.Forms.Label statusLabel;

@@ -65,6 +65,44 @@ namespace FamiliesSync
             return null;
         }
 
+        /// <summary>
+        /// Transfers the SQLite file into a family file named after it with the filename suffix,
+        /// in the destination folder or, while that is empty, beside it. Returns the summary, or
+        /// the message of what went wrong, which also go to the log and the status label.
+        /// </summary>
+        public string Transfer(string inputFile)
+        {
+            string folder = string.IsNullOrEmpty(settings.DestinationPath) ? Path.GetDirectoryName(inputFile) : settings.DestinationPath;
+            string outputFile = Path.Combine(folder, Path.GetFileNameWithoutExtension(inputFile) + settings.FilenameSuffix + ".fdb");
+            string result;
+            transferButton.Enabled = false;
+            cancelled = false;
+            try
+            {
+                result = SqliteToFdb.Convert(this, inputFile, outputFile, UpdateProgress);
+            }
+            catch (Exception ex)
+            {
+                result = ex.Message;
+            }
+            transferButton.Enabled = true;
+            LogMessage(result);
+            statusLabel.Text = result;
+            return result;
+        }
+
+        private void transferButton_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.InitialDirectory = settings.SQLitePath;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    Transfer(dialog.FileName);
+                }
+            }
+        }
+
         private void cancelButton_Click(object sender, EventArgs e)
         {
             cancelled = true;

@@ -53,6 +53,7 @@ namespace FamiliesSync
             // Counters are static and would carry over from a previous run without this reset.
             individuals = families = okPictures = errors = 0;
             picPath = null;
+            idBP = 0;
 
             if (form1.settings.Tracing)
             {
@@ -275,6 +276,12 @@ namespace FamiliesSync
                                         continue;
                                     }
 
+                                    // Version 8 adds Other Notes to tblHR.  We don't want to copy these at this time.
+                                    if (tableName == "tblHR" && reader["Item"].ToString().StartsWith("GEDCOM_"))
+                                    {
+                                        continue;
+                                    }
+
                                     StringBuilder sbFields = new StringBuilder();
                                     StringBuilder sbValues = new StringBuilder();
                                     sbFields.Append(string.Format("INSERT INTO {0} (", tableName));
@@ -337,12 +344,6 @@ namespace FamiliesSync
                                                     continue;
                                                 }
                                             }
-                                        }
-
-                                        // Version 8 adds Other Notes to tblHR.  We don't want to copy these at this time.
-                                        if (tableName == "tblHR" && sqliteName == "Item" && value.ToString().StartsWith("GEDCOM_"))
-                                        {
-                                            continue;
                                         }
 
                                         // A trailing "(" means no field has been written yet, so
