@@ -155,6 +155,7 @@ namespace FamiliesSync
                         // an inline Base64 "Image" column instead.
                         System.Data.SQLite.SQLiteCommand cmd = new System.Data.SQLite.SQLiteCommand("SELECT * FROM Images LIMIT 1", sqliteConn);
                         System.Data.SQLite.SQLiteDataReader reader = cmd.ExecuteReader();
+                        reader.Close();
                         separateImageTable = true;
                     }
                     catch (Exception)
@@ -383,16 +384,19 @@ namespace FamiliesSync
                                                 {
                                                     imageBytes = System.Convert.FromBase64String((string)reader["Image"]);
                                                 }
-                                                Image image = new Bitmap(new MemoryStream(imageBytes));
-                                                string picFname = (string)reader["PicName"];
-                                                fname = Path.Combine(picPath, picFname);
-                                                // Rejects a PicName that would resolve outside
-                                                // picPath, such as one with "..\".
-                                                if (!IsInsideFolder(picPath, fname))
+                                                using (MemoryStream stream = new MemoryStream(imageBytes))
+                                                using (Image image = new Bitmap(stream))
                                                 {
-                                                    throw new ArgumentException("Invalid picture name " + picFname);
+                                                    string picFname = (string)reader["PicName"];
+                                                    fname = Path.Combine(picPath, picFname);
+                                                    // Rejects a PicName that would resolve outside
+                                                    // picPath, such as one with "..\".
+                                                    if (!IsInsideFolder(picPath, fname))
+                                                    {
+                                                        throw new ArgumentException("Invalid picture name " + picFname);
+                                                    }
+                                                    image.Save(fname);
                                                 }
-                                                image.Save(fname);
                                                 okPictures++;
                                             }
                                             catch (Exception)
@@ -513,6 +517,8 @@ namespace FamiliesSync
                             }
                             finally
                             {
+                                reader.Close();
+                                command.Dispose();
                                 if (transaction != null)
                                 {
                                     transaction.Dispose();
