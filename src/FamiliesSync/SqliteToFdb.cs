@@ -207,9 +207,9 @@ namespace FamiliesSync
                             Dictionary<string, Type> dotNetTypes = new Dictionary<string, Type>();    // key=fdbName
                             foreach (DataRow dr in schemaTable2.Rows)
                             {
-                                string name = (string)dr["ColumnName"];
+                                string fdbName = (string)dr["ColumnName"];
                                 Type type = (Type)dr["DataType"];
-                                dotNetTypes[name] = type;
+                                dotNetTypes[fdbName] = type;
                                 // Any column type not listed falls through to DbType.String.
                                 DbType dbType = DbType.String;
                                 if (type == typeof(int)) dbType = DbType.Int32;
@@ -217,15 +217,15 @@ namespace FamiliesSync
                                 else if (type == typeof(byte)) dbType = DbType.Byte;
                                 else if (type == typeof(double)) dbType = DbType.Double;
 
-                                types[name] = dbType;
-                                string name2;
-                                if (name == "Order") name2 = "OrderX";
-                                else if (name == "References") name2 = "ReferencesX";
-                                else name2 = name;
+                                types[fdbName] = dbType;
+                                string sqliteName;
+                                if (fdbName == "Order") sqliteName = "OrderX";
+                                else if (fdbName == "References") sqliteName = "ReferencesX";
+                                else sqliteName = fdbName;
 
                                 // Keyed by the SQLite name, valued by the Access name; GetOrdinal
                                 // below needs the SQLite name.
-                                fieldMap[name2] = name;
+                                fieldMap[sqliteName] = fdbName;
                             }
 
                             System.Data.SQLite.SQLiteCommand command = new System.Data.SQLite.SQLiteCommand(string.Format("SELECT * FROM {0}", tableName), sqliteConn);
@@ -233,9 +233,9 @@ namespace FamiliesSync
 
                             // Get the ordinal numbers of the fields in case the table schema changes.
                             Dictionary<string, int> ordinals = new Dictionary<string, int>();
-                            foreach (string name in fieldMap.Keys)
+                            foreach (string sqliteName in fieldMap.Keys)
                             {
-                                ordinals[name] = reader.GetOrdinal(name);
+                                ordinals[sqliteName] = reader.GetOrdinal(sqliteName);
                             }
 
                             // tblHL and tblHB get fresh sequential IDs starting at 1 instead of
@@ -304,10 +304,10 @@ namespace FamiliesSync
                                         }
                                     }
 
-                                    foreach (string fdbName in fieldMap.Keys)
+                                    foreach (string sqliteName in fieldMap.Keys)
                                     {
-                                        string sqliteName = fieldMap[fdbName];
-                                        int ordinal = ordinals[fdbName];
+                                        string fdbName = fieldMap[sqliteName];
+                                        int ordinal = ordinals[sqliteName];
                                         object value;
                                         try
                                         {
@@ -321,18 +321,18 @@ namespace FamiliesSync
                                         }
                                         // Counts are taken per row by watching the key column;
                                         // rows with ID 0 are not counted.
-                                        if (tableName == "tblIR" && sqliteName == "IDIR" && value.ToString() != "0")
+                                        if (tableName == "tblIR" && fdbName == "IDIR" && value.ToString() != "0")
                                         {
                                             individuals++;
                                         }
-                                        else if (tableName == "tblMR" && sqliteName == "IDMR" && value.ToString() != "0")
+                                        else if (tableName == "tblMR" && fdbName == "IDMR" && value.ToString() != "0")
                                         {
                                             families++;
                                         }
 
-                                        if (tableName == "tblIR" && defaultValues.ContainsKey(sqliteName))
+                                        if (tableName == "tblIR" && defaultValues.ContainsKey(fdbName))
                                         {
-                                            string defaultValue = defaultValues[sqliteName] as string;
+                                            string defaultValue = defaultValues[fdbName] as string;
                                             if (defaultValue != null)
                                             {
                                                 defaultValue = defaultValue.Replace("\"", "");
@@ -353,19 +353,19 @@ namespace FamiliesSync
                                         {
                                             sbFields.Append(", ");
                                         }
-                                        sbFields.Append("[" + sqliteName + "]");
+                                        sbFields.Append("[" + fdbName + "]");
                                         if (sbValues[sbValues.Length - 1] != '(')
                                         {
                                             sbValues.Append(", ");
                                         }
 
-                                        Type type = dotNetTypes[sqliteName];
+                                        Type type = dotNetTypes[fdbName];
 
                                         // IDBPPic of -1 marks a picture stored in the database:
                                         // the picture is written into picPath and the row instead
                                         // points at the tblBP entry idBP. A failed export is
                                         // counted and logged but the row is still inserted.
-                                        if (tableName == "tblBR" && sqliteName == "IDBPPic" && (int)(long)value == -1)
+                                        if (tableName == "tblBR" && fdbName == "IDBPPic" && (int)(long)value == -1)
                                         {
                                             // This is a reference to an inline picture.  We have to export the picture to a file.
 
@@ -405,11 +405,11 @@ namespace FamiliesSync
                                                 form1.LogMessage(string.Format("Failed to write new picture to {0}", fname));
                                             }
                                         }
-                                        else if (tableName == "tblHL" && sqliteName == "IDHL")
+                                        else if (tableName == "tblHL" && fdbName == "IDHL")
                                         {
                                             sbValues.Append((nextIdHL++).ToString());
                                         }
-                                        else if (tableName == "tblHB" && sqliteName == "IDHB")
+                                        else if (tableName == "tblHB" && fdbName == "IDHB")
                                         {
                                             sbValues.Append((nextIdHB++).ToString());
                                         }
@@ -424,7 +424,7 @@ namespace FamiliesSync
                                             // These memo fields carry rich-text markup; HTML-style
                                             // tags are rewritten as the «» codes the Access file
                                             // expects.
-                                            if (sqliteName.Contains("Notes") || sqliteName == "References" || sqliteName == "Medical" || (sqliteName == "Desc" && tableName == "tblER") || sqliteName == "SrcNote" || sqliteName == "SrcText" || sqliteName == "SrcDetNote" || sqliteName == "SrcDetText")
+                                            if (fdbName.Contains("Notes") || fdbName == "References" || fdbName == "Medical" || (fdbName == "Desc" && tableName == "tblER") || fdbName == "SrcNote" || fdbName == "SrcText" || fdbName == "SrcDetNote" || fdbName == "SrcDetText")
                                             {
                                                 // Make sure the formatting codes are correct.
                                                 StringBuilder sb = new StringBuilder((string)value);
@@ -475,13 +475,13 @@ namespace FamiliesSync
                                         // Without a configured path, the first non-empty tblBP
                                         // PicPath becomes the picture folder and its row's IDBP is
                                         // kept for picture references.
-                                        if (string.IsNullOrEmpty(picPath) && tableName == "tblBP" && sqliteName == "PicPath" && !string.IsNullOrEmpty((string)value))
+                                        if (string.IsNullOrEmpty(picPath) && tableName == "tblBP" && fdbName == "PicPath" && !string.IsNullOrEmpty((string)value))
                                         {
                                             picPath = (string)value;
                                             idBP = (int)(long)reader["IDBP"];
                                         }
 
-                                        if (version[0] == '8' && idBP == 0 && sqliteName == "PicPath" && !string.IsNullOrEmpty((string)value) && picPath == (string)value)
+                                        if (version[0] == '8' && idBP == 0 && fdbName == "PicPath" && !string.IsNullOrEmpty((string)value) && picPath == (string)value)
                                         {
                                             // Need to find IDBP for tblBP.
                                             idBP = (int)(long)reader["IDBP"];
