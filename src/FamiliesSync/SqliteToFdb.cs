@@ -590,10 +590,8 @@ namespace FamiliesSync
 
             }
 
-            catch (Exception ex)
+            catch (Exception)
             {
-                string err;
-                err = ex.Message;
                 // Rethrows the original exception with its stack trace; the SQLite connection is
                 // still closed by the finally block.
                 throw;
