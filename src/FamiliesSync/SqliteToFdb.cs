@@ -176,10 +176,10 @@ namespace FamiliesSync
 
                         OleDbCommand selectCommand = new OleDbCommand(tableName, connection);
                         selectCommand.CommandType = CommandType.TableDirect;
-                        DataTable schemaTable2;
+                        DataTable columnSchema;
                         using (OleDbDataReader reader = selectCommand.ExecuteReader(CommandBehavior.SchemaOnly))
                         {
-                            schemaTable2 = reader.GetSchemaTable();
+                            columnSchema = reader.GetSchemaTable();
                         }
 
                         // Column defaults are read so that tblIR fields equal to their default can
@@ -205,7 +205,7 @@ namespace FamiliesSync
                             Dictionary<string, DbType> types = new Dictionary<string, DbType>();
                             Dictionary<string, string> fieldMap = new Dictionary<string, string>();  // key=sqliteName, value=fdbName
                             Dictionary<string, Type> dotNetTypes = new Dictionary<string, Type>();    // key=fdbName
-                            foreach (DataRow dr in schemaTable2.Rows)
+                            foreach (DataRow dr in columnSchema.Rows)
                             {
                                 string fdbName = (string)dr["ColumnName"];
                                 Type type = (Type)dr["DataType"];
